@@ -4,7 +4,6 @@ namespace com.obrotro.wing.facadesupport
 	using System.Runtime.CompilerServices;
 
 	using com.obrotro.wing;
-	using com.obrotro.wing.trace;
 	
 	public class SynchronizedUserEnvironmentAdaptor : UserEnvironmentAdaptor
 	{

@@ -1,0 +1,8 @@
+// Stand-in for the J# runtime (vjslib): only what the project's code calls, on the .NET base library.
+namespace java.util
+{
+    public interface Comparator
+    {
+        int compare(System.Object left, System.Object right);
+    }
+}
