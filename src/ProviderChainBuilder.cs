@@ -31,6 +31,58 @@ namespace com.obrotro.wing.facadesupport
 		}
 		
 		//--------------------------------------------
+		public Source buildSourceChain(StaticEnvironmentAdaptor env, GlobalConfiguration globalConfig, System.String sourceType, java.util.Map @params) //throws ConfigurationException
+		{
+			// Sources are keyed by sourceType, so a type with no Source element in the
+			// configuration cannot be built.
+			SourceSpec spec = (SourceSpec) this.sources.get(sourceType);
+			if (spec == null)
+			{
+				throw new ConfigurationException("No Source configured for source type " + sourceType);
+			}
+			// A null factory is refused the same way buildTransformer refuses one.
+			SourceFactory factory = (SourceFactory) this.createFactory(spec.getFactoryClass());
+			if (factory == null)
+			{
+				throw new java.lang.RuntimeException("Source Factory " + spec.getFactoryClass() + " could not be instantiated.");
+			}
+			// Same merge as buildTransformer: the caller's value wins on a duplicate key, and the
+			// spec's map is left unchanged.
+			java.util.HashMap configParams = new java.util.HashMap();
+			configParams.putAll(spec.getParams());
+			configParams.putAll(@params);
+			Source source = factory.createSource(env, globalConfig, configParams);
+			// The transformers get the call-time params, merged with their own spec's params, not
+			// the source's.
+			Provider result = this.buildTransformerChain(env, globalConfig, spec.getTransformerChainIds(), source, @params);
+			// Callers gather the chains into a Source array for the aggregator, so the outermost
+			// provider has to be a Source too. With no chains that is the source itself; a
+			// transformer that wraps a source must also implement Source.
+			if (!(result is Source))
+			{
+				throw new ConfigurationException("Transformer chain of source type " + sourceType + " does not give a Source");
+			}
+			return (Source) result;
+		}
+		
+		//--------------------------------------------
+		public Provider buildAggregatorChain(StaticEnvironmentAdaptor env, GlobalConfiguration globalConfig, Source[] sources, java.util.Map @params) //throws ConfigurationException
+		{
+			// The aggregator spec is never null here: the constructor fails when the Aggregator
+			// element is missing or has no factory.
+			AggregatorFactory factory = (AggregatorFactory) this.createFactory(this.aggregatorSpec.getFactoryClass());
+			if (factory == null)
+			{
+				throw new java.lang.RuntimeException("Aggregator Factory " + this.aggregatorSpec.getFactoryClass() + " could not be instantiated.");
+			}
+			java.util.HashMap configParams = new java.util.HashMap();
+			configParams.putAll(this.aggregatorSpec.getParams());
+			configParams.putAll(@params);
+			Provider aggregator = factory.createAggregator(env, sources, globalConfig, configParams);
+			return this.buildTransformerChain(env, globalConfig, this.aggregatorSpec.getTransformerChainIds(), aggregator, @params);
+		}
+		
+		//--------------------------------------------
 		private Transformer buildTransformer(StaticEnvironmentAdaptor env, GlobalConfiguration globalConfig, TransformerSpec spec, Provider toWrap, java.util.Map @params) //throws ConfigurationException
 		{
 			// A null factory means the class name was null, could not be loaded or could not be
@@ -48,6 +100,28 @@ namespace com.obrotro.wing.facadesupport
 			configParams.putAll(spec.getParams());
 			configParams.putAll(@params);
 			Transformer result = factory.createTransformer(env, toWrap, globalConfig, configParams);
+			return result;
+		}
+		
+		//--------------------------------------------
+		private Provider buildTransformerChain(StaticEnvironmentAdaptor env, GlobalConfiguration globalConfig, System.String[] chainIds, Provider toWrap, java.util.Map @params) //throws ConfigurationException
+		{
+			// Chains are applied in the order given, and within a chain each transformer wraps
+			// the provider built so far, so the last transformer of the last chain is outermost.
+			// No ids gives toWrap back unchanged.
+			Provider result = toWrap;
+			for (int i = 0; i < chainIds.Length; i++)
+			{
+				TransformerSpec[] specs = (TransformerSpec[]) this.transformerChains.get(chainIds[i]);
+				if (specs == null)
+				{
+					throw new ConfigurationException("Unknown TransformerChain id " + chainIds[i]);
+				}
+				for (int j = 0; j < specs.Length; j++)
+				{
+					result = this.buildTransformer(env, globalConfig, specs[j], result, @params);
+				}
+			}
 			return result;
 		}
 		

@@ -1,0 +1,46 @@
+namespace com.obrotro.wing
+{
+    /// <summary>
+    /// Whether an access token was accepted.
+    /// </summary>
+    public sealed class AccessTokenValidationResult
+    {
+        public static readonly AccessTokenValidationResult SUCCESS = new AccessTokenValidationResult("SUCCESS", true);
+        public static readonly AccessTokenValidationResult FAILURE = new AccessTokenValidationResult("FAILURE", false);
+
+        private readonly System.String text;
+        private readonly bool success;
+
+        private AccessTokenValidationResult(System.String text, bool success)
+        {
+            this.text = text;
+            this.success = success;
+        }
+
+        public bool isSuccess()
+        {
+            return success;
+        }
+
+        /// <summary>
+        /// The instance whose text matches, ignoring case; null for null or unknown text.
+        /// </summary>
+        public static AccessTokenValidationResult fromString(System.String text)
+        {
+            if (System.String.Equals(text, SUCCESS.text, System.StringComparison.OrdinalIgnoreCase))
+            {
+                return SUCCESS;
+            }
+            if (System.String.Equals(text, FAILURE.text, System.StringComparison.OrdinalIgnoreCase))
+            {
+                return FAILURE;
+            }
+            return null;
+        }
+
+        public override System.String ToString()
+        {
+            return text;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace com.obrotro.wing.core
+{
+    /// <summary>
+    /// How a query rule compares an attribute's values with its own.
+    /// </summary>
+    public sealed class QueryOperator
+    {
+        /// <summary>One of the attribute's values equals one of the rule's values.</summary>
+        public static readonly QueryOperator HAS_VALUE = new QueryOperator("HAS_VALUE");
+
+        /// <summary>One of the attribute's values starts with one of the rule's values.</summary>
+        public static readonly QueryOperator HAS_VALUE_STARTING = new QueryOperator("HAS_VALUE_STARTING");
+
+        private static readonly QueryOperator[] ALL = { HAS_VALUE, HAS_VALUE_STARTING };
+
+        private readonly System.String name;
+
+        private QueryOperator(System.String name)
+        {
+            this.name = name;
+        }
+
+        public override System.String ToString()
+        {
+            return this.name;
+        }
+
+        /// <summary>The operator with this text in any case, or null for null or unknown text.</summary>
+        public static QueryOperator fromString(System.String text)
+        {
+            if (text != null)
+            {
+                foreach (QueryOperator op in ALL)
+                {
+                    if (System.String.Equals(op.name, text, System.StringComparison.OrdinalIgnoreCase))
+                    {
+                        return op;
+                    }
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace com.obrotro.wing.types
+{
+    /// <summary>
+    /// The group of SSL cipher suites a client may use.
+    /// </summary>
+    public sealed class CipherSuite
+    {
+        public static readonly CipherSuite ALL = new CipherSuite("All", "all");
+        public static readonly CipherSuite COMMERCIAL = new CipherSuite("Commercial", "COM");
+        public static readonly CipherSuite GOVERNMENT = new CipherSuite("Government", "GOV");
+
+        private static readonly CipherSuite[] values = new CipherSuite[] { ALL, COMMERCIAL, GOVERNMENT };
+
+        private readonly System.String text;
+        private readonly System.String icaString;
+
+        private CipherSuite(System.String text, System.String icaString)
+        {
+            this.text = text;
+            this.icaString = icaString;
+        }
+
+        /// <summary>
+        /// The ICA SSLCiphers value.
+        /// </summary>
+        public System.String toICAString()
+        {
+            return icaString;
+        }
+
+        /// <summary>
+        /// The instance whose text matches, ignoring case; null for null or unknown text.
+        /// </summary>
+        public static CipherSuite fromString(System.String text)
+        {
+            return (CipherSuite) TypesafeEnums.find(values, text);
+        }
+
+        public override System.String ToString()
+        {
+            return text;
+        }
+    }
+}

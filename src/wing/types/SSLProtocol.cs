@@ -1,0 +1,44 @@
+namespace com.obrotro.wing.types
+{
+    /// <summary>
+    /// The secure channel protocol a client uses.
+    /// </summary>
+    public sealed class SSLProtocol
+    {
+        public static readonly SSLProtocol DETECT = new SSLProtocol("Detect", "Detect");
+        public static readonly SSLProtocol SSL = new SSLProtocol("SSL", "SSL");
+        public static readonly SSLProtocol TLS = new SSLProtocol("TLS", "TLS");
+
+        private static readonly SSLProtocol[] values = new SSLProtocol[] { DETECT, SSL, TLS };
+
+        private readonly System.String text;
+        private readonly System.String icaString;
+
+        private SSLProtocol(System.String text, System.String icaString)
+        {
+            this.text = text;
+            this.icaString = icaString;
+        }
+
+        /// <summary>
+        /// The ICA SecureChannelProtocol value.
+        /// </summary>
+        public System.String toICAString()
+        {
+            return icaString;
+        }
+
+        /// <summary>
+        /// The instance whose text matches, ignoring case; null for null or unknown text.
+        /// </summary>
+        public static SSLProtocol fromString(System.String text)
+        {
+            return (SSLProtocol) TypesafeEnums.find(values, text);
+        }
+
+        public override System.String ToString()
+        {
+            return text;
+        }
+    }
+}

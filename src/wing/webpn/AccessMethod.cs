@@ -1,0 +1,44 @@
+namespace com.obrotro.wing.webpn
+{
+    /// <summary>
+    /// How a resource is reached: shown from a server, streamed to the client, or opened at its
+    /// location. Typesafe enum: compare instances with ==.
+    /// </summary>
+    public sealed class AccessMethod
+    {
+        public static readonly AccessMethod DISPLAY = new AccessMethod("Display");
+        public static readonly AccessMethod STREAM = new AccessMethod("Stream");
+        public static readonly AccessMethod LOCATION = new AccessMethod("Location");
+
+        private static readonly AccessMethod[] ALL = { DISPLAY, STREAM, LOCATION };
+
+        private readonly System.String name;
+
+        private AccessMethod(System.String name)
+        {
+            this.name = name;
+        }
+
+        public override System.String ToString()
+        {
+            return name;
+        }
+
+        /// <summary>The instance whose text matches, ignoring case; null for null or unknown text.</summary>
+        public static AccessMethod fromString(System.String s)
+        {
+            if (s == null)
+            {
+                return null;
+            }
+            for (int i = 0; i < ALL.Length; i++)
+            {
+                if (System.String.Equals(ALL[i].name, s, System.StringComparison.OrdinalIgnoreCase))
+                {
+                    return ALL[i];
+                }
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace com.obrotro.wing.webpn
+{
+    /// <summary>A search result read as sessions.</summary>
+    public interface SessionInfoSet
+    {
+        SessionInfo[] getSessions();
+    }
+}
