@@ -22,22 +22,6 @@ namespace com.obrotro.wing
             return success;
         }
 
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static AccessTokenValidationResult fromString(System.String text)
-        {
-            if (System.String.Equals(text, SUCCESS.text, System.StringComparison.OrdinalIgnoreCase))
-            {
-                return SUCCESS;
-            }
-            if (System.String.Equals(text, FAILURE.text, System.StringComparison.OrdinalIgnoreCase))
-            {
-                return FAILURE;
-            }
-            return null;
-        }
-
         public override System.String ToString()
         {
             return text;

@@ -28,17 +28,7 @@ namespace com.obrotro.wing.core
         /// <summary>The operator with this text in any case, or null for null or unknown text.</summary>
         public static QueryOperator fromString(System.String text)
         {
-            if (text != null)
-            {
-                foreach (QueryOperator op in ALL)
-                {
-                    if (System.String.Equals(op.name, text, System.StringComparison.OrdinalIgnoreCase))
-                    {
-                        return op;
-                    }
-                }
-            }
-            return null;
+            return (QueryOperator) com.obrotro.wing.types.TypesafeEnums.find(ALL, text);
         }
     }
 }

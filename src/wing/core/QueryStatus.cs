@@ -34,17 +34,7 @@ namespace com.obrotro.wing.core
         /// <summary>The status with this text in any case, or null for null or unknown text.</summary>
         public static QueryStatus fromString(System.String text)
         {
-            if (text != null)
-            {
-                foreach (QueryStatus status in ALL)
-                {
-                    if (System.String.Equals(status.name, text, System.StringComparison.OrdinalIgnoreCase))
-                    {
-                        return status;
-                    }
-                }
-            }
-            return null;
+            return (QueryStatus) com.obrotro.wing.types.TypesafeEnums.find(ALL, text);
         }
     }
 }

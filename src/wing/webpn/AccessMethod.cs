@@ -27,18 +27,7 @@ namespace com.obrotro.wing.webpn
         /// <summary>The instance whose text matches, ignoring case; null for null or unknown text.</summary>
         public static AccessMethod fromString(System.String s)
         {
-            if (s == null)
-            {
-                return null;
-            }
-            for (int i = 0; i < ALL.Length; i++)
-            {
-                if (System.String.Equals(ALL[i].name, s, System.StringComparison.OrdinalIgnoreCase))
-                {
-                    return ALL[i];
-                }
-            }
-            return null;
+            return (AccessMethod) com.obrotro.wing.types.TypesafeEnums.find(ALL, s);
         }
     }
 }
