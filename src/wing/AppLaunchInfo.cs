@@ -395,7 +395,7 @@ namespace com.obrotro.wing
         {
             com.obrotro.wing.types.CipherSuite cipher = sslConnectionMode == null ? null : sslConnectionMode.getCipher();
             com.obrotro.wing.types.SSLProtocol protocol = sslConnectionMode == null ? null : sslConnectionMode.getProtocol();
-            System.String[] parts = new System.String[]
+            return System.String.Join("|", new System.String[]
             {
                 serverAddress == null ? null : serverAddress.toICAAddress(),
                 textOf(colorDepth),
@@ -405,17 +405,7 @@ namespace com.obrotro.wing
                 sslAddress == null ? null : sslAddress.toICAAddress(),
                 textOf(cipher),
                 textOf(protocol)
-            };
-            java.lang.StringBuffer key = new java.lang.StringBuffer();
-            for (int i = 0; i < parts.Length; i++)
-            {
-                if (i > 0)
-                {
-                    key.append("|");
-                }
-                key.append(parts[i] == null ? "" : parts[i]);
-            }
-            return key.ToString();
+            });
         }
 
         private static System.String textOf(System.Object value)

@@ -76,11 +76,7 @@ namespace com.obrotro.wing.types
                 }
                 return null;
             }
-            int x = text.IndexOf('x');
-            if (x < 0)
-            {
-                x = text.IndexOf('X');
-            }
+            int x = text.IndexOfAny(new char[] { 'x', 'X' });
             if (x >= 0)
             {
                 long w, h;
