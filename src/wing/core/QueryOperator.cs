@@ -11,8 +11,6 @@ namespace com.obrotro.wing.core
         /// <summary>One of the attribute's values starts with one of the rule's values.</summary>
         public static readonly QueryOperator HAS_VALUE_STARTING = new QueryOperator("HAS_VALUE_STARTING");
 
-        private static readonly QueryOperator[] ALL = { HAS_VALUE, HAS_VALUE_STARTING };
-
         private readonly System.String name;
 
         private QueryOperator(System.String name)
@@ -23,12 +21,6 @@ namespace com.obrotro.wing.core
         public override System.String ToString()
         {
             return this.name;
-        }
-
-        /// <summary>The operator with this text in any case, or null for null or unknown text.</summary>
-        public static QueryOperator fromString(System.String text)
-        {
-            return (QueryOperator) com.obrotro.wing.types.TypesafeEnums.find(ALL, text);
         }
     }
 }

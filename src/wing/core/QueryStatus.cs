@@ -17,8 +17,6 @@ namespace com.obrotro.wing.core
         /// <summary>Part of the answer is missing for now.</summary>
         public static readonly QueryStatus PARTIAL_TEMPORARY = new QueryStatus("PARTIAL_TEMPORARY");
 
-        private static readonly QueryStatus[] ALL = { FULL, NOT_APPLICABLE, PARTIAL_PERSISTENT, PARTIAL_TEMPORARY };
-
         private readonly System.String name;
 
         private QueryStatus(System.String name)
@@ -29,12 +27,6 @@ namespace com.obrotro.wing.core
         public override System.String ToString()
         {
             return this.name;
-        }
-
-        /// <summary>The status with this text in any case, or null for null or unknown text.</summary>
-        public static QueryStatus fromString(System.String text)
-        {
-            return (QueryStatus) com.obrotro.wing.types.TypesafeEnums.find(ALL, text);
         }
     }
 }

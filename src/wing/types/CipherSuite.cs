@@ -9,8 +9,6 @@ namespace com.obrotro.wing.types
         public static readonly CipherSuite COMMERCIAL = new CipherSuite("Commercial", "COM");
         public static readonly CipherSuite GOVERNMENT = new CipherSuite("Government", "GOV");
 
-        private static readonly CipherSuite[] values = new CipherSuite[] { ALL, COMMERCIAL, GOVERNMENT };
-
         private readonly System.String text;
         private readonly System.String icaString;
 
@@ -26,14 +24,6 @@ namespace com.obrotro.wing.types
         public System.String toICAString()
         {
             return icaString;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static CipherSuite fromString(System.String text)
-        {
-            return (CipherSuite) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

@@ -8,8 +8,6 @@ namespace com.obrotro.wing.types
         public static readonly ClientType ICA_30 = new ClientType("ICA30", AppAccessMethod.REMOTE);
         public static readonly ClientType STREAMING = new ClientType("Streaming", AppAccessMethod.STREAMING);
 
-        private static readonly ClientType[] values = new ClientType[] { ICA_30, STREAMING };
-
         private readonly System.String text;
         private readonly AppAccessMethod appAccessMethod;
 
@@ -22,14 +20,6 @@ namespace com.obrotro.wing.types
         public AppAccessMethod getAppAccessMethod()
         {
             return appAccessMethod;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static ClientType fromString(System.String text)
-        {
-            return (ClientType) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

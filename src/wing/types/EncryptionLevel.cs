@@ -11,8 +11,6 @@ namespace com.obrotro.wing.types
         public static readonly EncryptionLevel RC5_56 = new EncryptionLevel("RC5-56", "EncRC5-56");
         public static readonly EncryptionLevel RC5_128 = new EncryptionLevel("RC5-128", "EncRC5-128");
 
-        private static readonly EncryptionLevel[] values = new EncryptionLevel[] { BASIC, RC5_128_LOGON, RC5_40, RC5_56, RC5_128 };
-
         private readonly System.String text;
         private readonly System.String icaString;
 
@@ -28,14 +26,6 @@ namespace com.obrotro.wing.types
         public System.String toICAString()
         {
             return icaString;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static EncryptionLevel fromString(System.String text)
-        {
-            return (EncryptionLevel) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

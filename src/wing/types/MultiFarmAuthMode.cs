@@ -9,21 +9,11 @@ namespace com.obrotro.wing.types
         public static readonly MultiFarmAuthMode ALL = new MultiFarmAuthMode("All");
         public static readonly MultiFarmAuthMode FIRST = new MultiFarmAuthMode("First");
 
-        private static readonly MultiFarmAuthMode[] values = new MultiFarmAuthMode[] { ANY, ALL, FIRST };
-
         private readonly System.String text;
 
         private MultiFarmAuthMode(System.String text)
         {
             this.text = text;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static MultiFarmAuthMode fromString(System.String text)
-        {
-            return (MultiFarmAuthMode) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

@@ -13,21 +13,11 @@ namespace com.obrotro.wing.types
         public static readonly ProxyType SOCKS = new ProxyType("Socks");
         public static readonly ProxyType SCRIPT = new ProxyType("Script");
 
-        private static readonly ProxyType[] values = new ProxyType[] { CLIENT, AUTO, WPAD_AUTO, HTTPS, NONE, SOCKS, SCRIPT };
-
         private readonly System.String text;
 
         private ProxyType(System.String text)
         {
             this.text = text;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static ProxyType fromString(System.String text)
-        {
-            return (ProxyType) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

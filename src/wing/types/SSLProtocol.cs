@@ -9,8 +9,6 @@ namespace com.obrotro.wing.types
         public static readonly SSLProtocol SSL = new SSLProtocol("SSL", "SSL");
         public static readonly SSLProtocol TLS = new SSLProtocol("TLS", "TLS");
 
-        private static readonly SSLProtocol[] values = new SSLProtocol[] { DETECT, SSL, TLS };
-
         private readonly System.String text;
         private readonly System.String icaString;
 
@@ -26,14 +24,6 @@ namespace com.obrotro.wing.types
         public System.String toICAString()
         {
             return icaString;
-        }
-
-        /// <summary>
-        /// The instance whose text matches, ignoring case; null for null or unknown text.
-        /// </summary>
-        public static SSLProtocol fromString(System.String text)
-        {
-            return (SSLProtocol) TypesafeEnums.find(values, text);
         }
 
         public override System.String ToString()

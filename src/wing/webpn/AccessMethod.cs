@@ -10,8 +10,6 @@ namespace com.obrotro.wing.webpn
         public static readonly AccessMethod STREAM = new AccessMethod("Stream");
         public static readonly AccessMethod LOCATION = new AccessMethod("Location");
 
-        private static readonly AccessMethod[] ALL = { DISPLAY, STREAM, LOCATION };
-
         private readonly System.String name;
 
         private AccessMethod(System.String name)
@@ -22,12 +20,6 @@ namespace com.obrotro.wing.webpn
         public override System.String ToString()
         {
             return name;
-        }
-
-        /// <summary>The instance whose text matches, ignoring case; null for null or unknown text.</summary>
-        public static AccessMethod fromString(System.String s)
-        {
-            return (AccessMethod) com.obrotro.wing.types.TypesafeEnums.find(ALL, s);
         }
     }
 }

@@ -10,8 +10,6 @@ namespace com.obrotro.wing.webpn
         public static readonly SearchStatus PARTIAL_PERSISTENT = new SearchStatus("PartialPersistent");
         public static readonly SearchStatus PARTIAL_TEMP = new SearchStatus("PartialTemp");
 
-        private static readonly SearchStatus[] ALL = { OK, PARTIAL_PERSISTENT, PARTIAL_TEMP };
-
         private readonly System.String name;
 
         private SearchStatus(System.String name)
@@ -22,12 +20,6 @@ namespace com.obrotro.wing.webpn
         public override System.String ToString()
         {
             return name;
-        }
-
-        /// <summary>The instance whose text matches, ignoring case; null for null or unknown text.</summary>
-        public static SearchStatus fromString(System.String s)
-        {
-            return (SearchStatus) com.obrotro.wing.types.TypesafeEnums.find(ALL, s);
         }
     }
 }
