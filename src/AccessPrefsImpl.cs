@@ -180,10 +180,6 @@ namespace com.obrotro.wing.facadesupport
             locale = value;
         }
 
-		/// <summary>
-		/// Font smoothing is not compared, so two preference sets that differ only in
-		/// allowClearTypeRemoting are equal.
-		/// </summary>
 		public  override bool Equals(System.Object o)
 		{
 			// Any AccessPrefs implementation can be equal to this one, including a read-only
@@ -240,11 +236,12 @@ namespace com.obrotro.wing.facadesupport
 				return false;
 			}
 
-			// These four are compared by reference, which relies on each type using one shared
+			// These five are compared by reference, which relies on each type using one shared
 			// instance per value.
 			return bandwidthProfile == other.getBandwidthProfile()
 				&& keyPassthroughOption == other.getKeyPassthroughOption()
-				&& colorDepth == other.getColorDepth() && audioQuality == other.getAudioQuality();
+				&& colorDepth == other.getColorDepth() && audioQuality == other.getAudioQuality()
+				&& allowClearTypeRemoting == other.getAllowClearTypeRemoting();
 		}
 		
 		public  override System.String ToString()

@@ -77,12 +77,14 @@ namespace FacadeSupport.Tests
         }
 
         [Fact]
-        public void AccessPrefsEqualsIgnoresFontSmoothingAndToStringListsPrefs()
+        public void AccessPrefsEqualsComparesEveryPrefAndToStringListsPrefs()
         {
             AccessPrefsImpl a = FullPrefs();
             AccessPrefsImpl b = FullPrefs();
-            b.setAllowClearTypeRemoting(ClearTypeRemoting.FONT_SMOOTHING_NONE);
             Assert.True(a.Equals(b));
+            b.setAllowClearTypeRemoting(ClearTypeRemoting.FONT_SMOOTHING_NONE);
+            Assert.False(a.Equals(b));
+            b = FullPrefs();
             b.setLocale(new java.util.Locale("en", "US"));
             Assert.False(a.Equals(b));
             b = FullPrefs();
