@@ -247,18 +247,18 @@ namespace com.obrotro.wing.facadesupport
 		public  override System.String ToString()
 		{
             // Font smoothing is left out of this text.
-            return (new java.lang.StringBuffer()).append("App Display Size: ").append((object)appDisplaySize).append("\n")
-				.append("Printer: ").append((object)printerEnabled).append("\n")
-				.append("Special Folder Redirection: ").append((object)specialFolderRedirectionEnabled).append("\n")
-				.append("COM Port: ").append((object)comPortEnabled).append("\n")
-				.append("Virtual COM Port: ").append((object)virtualCOMPortEnabled).append("\n")
-				.append("Key Passthrough: ").append((object)keyPassthroughOption).append("\n")
-				.append("Bandwidth Profile: ").append((object)bandwidthProfile).append("\n")
-				.append("Color Depth: ").append((object)colorDepth).append("\n")
-				.append("Audio Quality: ").append((object)audioQuality).append("\n")
-				.append("SmartCard Auth: ").append((object)smartCardAuth).append("\n")
-                .append("Passthrough Auth: ").append((object)passthroughAuth).append("\n")
-                .append("SSPI Auth: ").append((object)sspiAuth).append("\n")
+            return (new java.lang.StringBuffer()).append("App Display Size: ").append(appDisplaySize).append("\n")
+				.append("Printer: ").append(printerEnabled).append("\n")
+				.append("Special Folder Redirection: ").append(specialFolderRedirectionEnabled).append("\n")
+				.append("COM Port: ").append(comPortEnabled).append("\n")
+				.append("Virtual COM Port: ").append(virtualCOMPortEnabled).append("\n")
+				.append("Key Passthrough: ").append(keyPassthroughOption).append("\n")
+				.append("Bandwidth Profile: ").append(bandwidthProfile).append("\n")
+				.append("Color Depth: ").append(colorDepth).append("\n")
+				.append("Audio Quality: ").append(audioQuality).append("\n")
+				.append("SmartCard Auth: ").append(smartCardAuth).append("\n")
+                .append("Passthrough Auth: ").append(passthroughAuth).append("\n")
+                .append("SSPI Auth: ").append(sspiAuth).append("\n")
 				.append("Locale: ").append(com.obrotro.wing.util.Locales.toString(locale, '-')).append("\n").ToString();
 		}
 		

@@ -60,7 +60,7 @@ namespace com.obrotro.wing.facadesupport
         {
             // The array is reinterpreted, not copied; reading it as ApplicationInfo only works if
             // the array was created with a compatible element type.
-            return (com.obrotro.wing.webpn.ApplicationInfo[]) (object) resources;
+            return (com.obrotro.wing.webpn.ApplicationInfo[]) resources;
         }
         
         /// <returns> the array of ResourceInfo objects contained in this set
@@ -77,7 +77,7 @@ namespace com.obrotro.wing.facadesupport
         public com.obrotro.wing.webpn.SessionInfo[] getSessions()
         {
             // Same reinterpretation as getApps, for sessions.
-            return (com.obrotro.wing.webpn.SessionInfo[]) (object) resources;
+            return (com.obrotro.wing.webpn.SessionInfo[]) resources;
         }
         
         /// <summary>Accessor for the status field

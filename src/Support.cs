@@ -18,7 +18,7 @@ public static com.obrotro.wing.webpn.ResourceInfo makeInfoObject (com.obrotro.wi
 {
 com.obrotro.wing.webpn.ResourceInfo resourceInfo = null;
 			java.util.Map attributeMap = new java.util.HashMap (20);
-java.util.Iterator iter = (java.util.Iterator)resource.getAttributeNames ();
+java.util.Iterator iter = resource.getAttributeNames ();
 			while (iter.hasNext ()) {
 				String attributeName = (String)iter.next();
 				attributeMap.put (attributeName, resource.getAttributeValues (attributeName));
@@ -964,14 +964,14 @@ com.obrotro.wing.core.QueryResult result = engine.findResources(query, context);
                 [cor::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public object MemberwiseClone ()
                 {
-                        ms::ObjectImpl.clone((object)this);
+                        ms::ObjectImpl.clone(this);
                         return base.MemberwiseClone();
                 }
 
                 [cor::JavaFlags(4227073)]
                 public override String ToString ()
                 {
-                        return ms::ObjectImpl.jloToString((object)this);
+                        return ms::ObjectImpl.jloToString(this);
                 }
         }
 
@@ -990,14 +990,14 @@ com.obrotro.wing.core.QueryResult result = engine.findResources(query, context);
                 [cor::JavaThrownExceptions("1;java/lang/CloneNotSupportedException;")]
                 public object MemberwiseClone ()
                 {
-                        ms::ObjectImpl.clone((object)this);
+                        ms::ObjectImpl.clone(this);
                         return base.MemberwiseClone();
                 }
 
                 [cor::JavaFlags(4227073)]
                 public override String ToString ()
                 {
-                        return ms::ObjectImpl.jloToString((object)this);
+                        return ms::ObjectImpl.jloToString(this);
                 }
 
         }
@@ -1006,7 +1006,7 @@ com.obrotro.wing.core.QueryResult result = engine.findResources(query, context);
 		[cor::JavaFlags(4227077)]
 		public object MemberwiseClone ()
 {
-ms::ObjectImpl.clone((object)this);
+ms::ObjectImpl.clone(this);
                 return base.MemberwiseClone();
 		}
 
@@ -1014,7 +1014,7 @@ ms::ObjectImpl.clone((object)this);
 [cor::JavaFlags(4227073)]
 		public override String ToString ()
 		{
-			return ms::ObjectImpl.jloToString((object)this);
+			return ms::ObjectImpl.jloToString(this);
 		}
 
 
