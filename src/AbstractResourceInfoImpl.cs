@@ -186,14 +186,12 @@ namespace com.obrotro.wing.facadesupport
 			{
 				for (int i = 0; i < resTypes.Length; i++)
 				{
-					// Comparison is by string value, so interning makes no difference to the
-					// result.
-					if (System.String.Intern("Obrotro.MPS.Application").Equals(resTypes[i]) || System.String.Intern("Obrotro.MPS.Desktop").Equals(resTypes[i]))
+					if ("Obrotro.MPS.Application".Equals(resTypes[i]) || "Obrotro.MPS.Desktop".Equals(resTypes[i]))
 					{
 						enableRemote = true;
 					}
 					
-					else if (System.String.Intern("Obrotro.MPS.Document").Equals(resTypes[i]))
+					else if ("Obrotro.MPS.Document".Equals(resTypes[i]))
 					{
 						enableLocation = true;
 					}
