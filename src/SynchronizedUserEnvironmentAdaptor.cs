@@ -62,9 +62,9 @@ namespace com.obrotro.wing.facadesupport
 		/// </summary>
 		public virtual Component[] getChildComponents()
 		{
-			Component[] outRenamed = new Component[1];
-			outRenamed[0] = wrapped;
-			return outRenamed;
+			Component[] children = new Component[1];
+			children[0] = wrapped;
+			return children;
 		}
 
 		/// <summary>
