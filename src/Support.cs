@@ -420,7 +420,7 @@ public static ICAFile convertToICAFile (AppLaunchInfo launchInfo, ICAFile defaul
 // The defaults are copied into a new ICAFile, so the caller's defaults object is not written
 // through this file.
 ICAFile icaFile = (defaults == null) ? new ICAFile () : new ICAFile (defaults);
-String tmpStr;
+String launchReference;
 com.obrotro.wing.types.AudioQuality audioQuality;
 com.obrotro.wing.types.EncryptionLevel encryptionLevel;
 
@@ -447,11 +447,11 @@ com.obrotro.wing.types.EncryptionLevel encryptionLevel;
                 }
 
                 // Launch Reference
-                tmpStr = launchInfo.getLaunchReference();
+                launchReference = launchInfo.getLaunchReference();
                 // An empty launch reference is treated the same as null, and in both cases any
                 // LaunchReference from the defaults stays.
-                if ((tmpStr != null) && (ms::StringImpl.length(tmpStr) != 0)) {
-                        icaFile.setValue("_$_APPNAME_$_","LaunchReference",tmpStr);
+                if ((launchReference != null) && (ms::StringImpl.length(launchReference) != 0)) {
+                        icaFile.setValue("_$_APPNAME_$_","LaunchReference",launchReference);
                 }
 
                 // Must be the last thing to setup from info in the ticket - this method tries to override anything already
