@@ -577,22 +577,16 @@ com.obrotro.wing.types.EncryptionLevel encryptionLevel;
                 }
 
                 // Turn on any virtual channels independently of seamless
-                string comm;
 				// Each mapping is written only when set explicitly, so null keeps the defaults for
 				// that key.
 				if (launchInfo.getCOMPortMappingEnabled () != null) {
-					comm = ICAConstants.booleanToIcaConstant(launchInfo.getCOMPortMappingEnabled (),null);
-					icaFile.setValue("WFClient","COMAllowed",comm);
+					icaFile.setValue("WFClient","COMAllowed",ICAConstants.booleanToIcaConstant(launchInfo.getCOMPortMappingEnabled (),null));
                 }
-				string prin;
                 if (launchInfo.getClientPrinterPortMapping () != null) {
-					prin = ICAConstants.booleanToIcaConstant(launchInfo.getClientPrinterPortMapping (),null);
-                    icaFile.setValue("WFClient","CPMAllowed",prin);
+                    icaFile.setValue("WFClient","CPMAllowed",ICAConstants.booleanToIcaConstant(launchInfo.getClientPrinterPortMapping (),null));
                 }
-				string spoo;
                 if (launchInfo.getClientPrinterSpooling () != null) {
-					spoo = ICAConstants.booleanToIcaConstant(launchInfo.getClientPrinterSpooling (),null);
-                    icaFile.setValue("WFClient","VSLAllowed",spoo);
+                    icaFile.setValue("WFClient","VSLAllowed",ICAConstants.booleanToIcaConstant(launchInfo.getClientPrinterSpooling (),null));
                 }
 
                 // Handle special folder redirection
