@@ -17,7 +17,6 @@ namespace com.obrotro.wing.facadesupport
         
         public MultiFarmAuthModeInvoker(com.obrotro.wing.types.MultiFarmAuthMode multiFarmAuthMode)
         {
-            this.multiFarmAuthMode = null;
             if (multiFarmAuthMode == null)
             {
                 throw new java.lang.IllegalArgumentException("multiFarmAuthMode cannot be null!");

@@ -12,10 +12,6 @@ namespace com.obrotro.wing.facadesupport
 		/// </summary>
 		public ProviderChainBuilder(java.io.InputStream config) : base()
 		{
-			this.transformerChains = null;
-			this.sources = null;
-			this.aggregatorSpec = null;
-			this.globalTransformerChains = null;
 			this.readConfig(config);
 		}
 		
@@ -291,8 +287,6 @@ namespace com.obrotro.wing.facadesupport
 			/// </summary>
 			public TransformerSpec(com.obrotro.xml.WINGProviderChainConfig.Transformer xmlSpec) : base()
 			{
-				this.factoryClass = null;
-				this.@params = null;
 				this.factoryClass = xmlSpec.factory;
 				if (this.factoryClass == null || this.factoryClass.Length == 0)
 				{
@@ -329,10 +323,6 @@ namespace com.obrotro.wing.facadesupport
 			{
 				// Holds one source's type, factory class, parameters and chain refs. Type and
 				// factory are both required.
-				this.sourceType = null;
-				this.factoryClass = null;
-				this.@params = null;
-				this.transformerChainIds = null;
 				this.sourceType = xmlSpec.sourceType;
 				if (this.sourceType == null || this.sourceType.Length == 0)
 				{
@@ -387,9 +377,6 @@ namespace com.obrotro.wing.facadesupport
 			public AggregatorSpec(com.obrotro.xml.WINGProviderChainConfig.Aggregator xmlSpec) : base()
 			{
 				// Same factory and ref handling as SourceSpec, but without a source type.
-				this.factoryClass = null;
-				this.@params = null;
-				this.transformerChainIds = null;
 				this.factoryClass = xmlSpec.factory;
 				if (this.factoryClass == null || this.factoryClass.Length == 0)
 				{
