@@ -28,7 +28,7 @@ namespace com.obrotro.wing.facadesupport
 				}
 				if (right == null)
 				{
-					return (- 1);
+					return -1;
 				}
 				
 				System.String ldn = ((com.obrotro.wing.webpn.Displayable)left).getDisplayName();
@@ -46,7 +46,7 @@ namespace com.obrotro.wing.facadesupport
 				}
 				if (rdn == null)
 				{
-					return (- 1);
+					return -1;
 				}
 				// Upper-casing before an ordinal compare makes "apple" and "Banana" sort as APPLE
 				// before BANANA. Case-only differences compare equal, so the stable sort keeps
